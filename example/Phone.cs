@@ -17,5 +17,9 @@ foreach (var link in args)
 {
     activity.StartedActivities.Clear();
     var handled = webView.WebViewClient.ShouldOverrideUrlLoading(webView, link);
+    if (!handled)
+    {
+        webView.LoadUrl(link);
+    }
     Console.WriteLine($"{link}: {handled}, at {webView.Url} {activity.StartedActivities.FirstOrDefault()}");
 }

@@ -51,7 +51,6 @@ namespace TalvaLin.Net
                 return true;
             }
 
-            view.LoadUrl(url);
             return false; // Diğer tüm URL'leri WebView içinde aç
         }
     }

@@ -47,7 +47,7 @@ namespace TalvaLin.Net.Tests
         public void OtherLinkStaysInWebView()
         {
             Assert.False(webView.WebViewClient.ShouldOverrideUrlLoading(webView, "https://example.com/"));
-            Assert.Equal("https://example.com/", webView.Url);
+            Assert.Equal("about:blank", webView.Url); // left to the WebView
         }
     }
 }
